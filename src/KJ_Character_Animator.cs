@@ -140,9 +140,8 @@ public class KJ_Character_Animator : MonoBehaviour
                 IntRandom = Random.Range(0, OuchSound.Length);
                 OuchSound[IntRandom].Play();
 
-                // Because the test is >= 0, health can reach -1 before death, e.g. 10 health takes
-                // 11 damaging hits and dies on the 12th.
-                if (Player_Health >=0)
+                // Health never goes below 0: 10 health takes 10 damaging hits and dies on the 11th.
+                if (Player_Health >0)
                 {
                     Player_Health =Player_Health-1;
                     ScrollBar_Health.size = Player_Health / Full_Health;

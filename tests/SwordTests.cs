@@ -57,7 +57,11 @@ public class SwordTests
         Assert.StartsWith("BeHit0", Body.currentState);
         Near(2 / 3f, Find("HealthBar").GetComponent<Scrollbar>().size);
         Assert.Equal(1, Find("OuchSound_1").GetComponent<AudioSource>().playCount + Find("OuchSound_2").GetComponent<AudioSource>().playCount);
-        Play(PlayerHit + " x4");
+        Play(PlayerHit + " x2");
+        Near(0, Find("HealthBar").GetComponent<Scrollbar>().size, 0);
+        Assert.False(KJ_Character_Animator.IsDead);
+        Play(PlayerHit);
+        Near(0, Find("HealthBar").GetComponent<Scrollbar>().size, 0);
         Assert.True(KJ_Character_Animator.IsDead);
         Assert.Equal("Dead", Body.currentState);
     }
