@@ -58,12 +58,12 @@ public static class Game
     /// </summary>
     public static void Play(string line)
     {
-        List<string> Words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries).ToList();
-        int Times = 1;
         if (line.StartsWith("#"))
         {
             return;
         }
+        List<string> Words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries).ToList();
+        int Times = 1;
         if (Words.Count > 0 && Words[^1].Length > 1 && Words[^1][0] == 'x' && int.TryParse(Words[^1].Substring(1), out Times))
         {
             Words.RemoveAt(Words.Count - 1);
