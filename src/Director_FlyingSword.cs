@@ -98,7 +98,9 @@ public class Director_FlyingSword : MonoBehaviour
 
     public void Restart()
     {
-        // Reloading the scene reruns Awake, which resets the static game state.
+        // Reloading the scene reruns Awake, which resets the static game state; a pause's time
+        // scale survives the reload, so it is reset here.
+        Time.timeScale = 1;
         SceneManager.LoadScene(Application.loadedLevel);
     }
 

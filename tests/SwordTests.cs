@@ -152,6 +152,8 @@ public class SwordTests
         Log = Play("Return", "");
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(1, Log.Split('\n').Count(Line => Line.StartsWith("Object velocity")));
+        Play("Return", "Backspace", "");
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
