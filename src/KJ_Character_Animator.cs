@@ -64,7 +64,9 @@ public class KJ_Character_Animator : MonoBehaviour
             // Movement input is ignored while the attack or hurt state plays on layer 0 so those
             // animations are not cut off.
             if (CharacterAnimator.GetCurrentAnimatorStateInfo(0).IsName("Punch") == false
-                && CharacterAnimator.GetCurrentAnimatorStateInfo(0).IsName("Hurt_1") == false
+                && CharacterAnimator.GetCurrentAnimatorStateInfo(0).IsName("BeHit01") == false
+                && CharacterAnimator.GetCurrentAnimatorStateInfo(0).IsName("BeHit02") == false
+                && CharacterAnimator.GetCurrentAnimatorStateInfo(0).IsName("BeHit03") == false
                 )
             {
 
