@@ -26,21 +26,15 @@ public class KJ_Gun_Fire : MonoBehaviour
         // one bullet.
         if (KJ_Stick_Raw_Data.Is_KJ_button_1_buttonDown == true)
         {
-            // The local reference is not used further; bullets handle their own behaviour.
-            GameObject GameObject;
-            
-            GameObject = (GameObject)
-                Instantiate(Bullet_1, BulletSpwanPoint.transform.position, BulletSpwanPoint.transform.rotation);
+            // Bullets handle their own behaviour.
+            Instantiate(Bullet_1, BulletSpwanPoint.transform.position, BulletSpwanPoint.transform.rotation);
 
             FireSound.Play();
         }
 
         if (KJ_Stick_Raw_Data.Is_KJ_button_2_buttonDown == true)
         {
-            GameObject GameObject;
-
-            GameObject = (GameObject)
-                Instantiate(Bullet_2, BulletSpwanPoint.transform.position, BulletSpwanPoint.transform.rotation);
+            Instantiate(Bullet_2, BulletSpwanPoint.transform.position, BulletSpwanPoint.transform.rotation);
 
             FireSound.Play();
         }
