@@ -62,7 +62,7 @@ public class PlayerMovement : MonoBehaviour
 
         // Turning applies even without forward input, TurningSpeed degrees per second at full
         // axis.
-        transform.Rotate(new Vector3(0, 1, 0) * Horizontal * TurningSpeed * Time.deltaTime);
+        transform.Rotate(Vector3.up * Horizontal * TurningSpeed * Time.deltaTime);
         
         }
     }
