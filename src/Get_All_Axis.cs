@@ -89,11 +89,11 @@ public class Get_All_Axis : MonoBehaviour
     [Header("--方形方向鍵--")]
     public Text Text_HatX_Value;
     public Text Text_HatY_Value;
-    int JoyStick_Array;
+    int JoyStick_Count;
 
     void Start()
     {
-        JoyStick_Array = Input.GetJoystickNames().Length;
+        JoyStick_Count = Input.GetJoystickNames().Length;
         
     }
     
